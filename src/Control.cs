@@ -118,6 +118,7 @@ public Color badcolor;
 public Color goodcolor;
 public Color ehcolor;
 void Start () {
+Main();
 InvokeRepeating("Day", 0.1f, 1f);
 // PlayerPrefs.GetInt returns 0 for a missing key, so 0 marks a fresh save. The comparison with
 // null is never true for an int. The best-recipe records start at 10000 as a "none yet" marker,
@@ -925,8 +926,7 @@ void load4(){
  Application.LoadLevel(4);}
 
 /// <summary>
-/// Temperature counts as right within ±10 of the target, and salt within ±1. A value exactly on a
-/// boundary matches no branch, so the flags from the previous call are kept. Bad on both lowers rep
+/// Temperature counts as right within ±10 of the target, and salt within ±1. Bad on both lowers rep
 /// by 1 and the streak by 1. A streak above 5 instead resets to 0 on any result that isn't good on
 /// both. Only a result that is right on both raises rep and the streak.
 /// </summary>
@@ -940,7 +940,7 @@ if (PlayerPrefs.GetFloat("snacktemp") > correcttemp1+10){
   		lesshot = true;
   		toohot = false;
   		justhot = false;}
-  		else if(PlayerPrefs.GetFloat("snacktemp") < correcttemp1+10 && PlayerPrefs.GetFloat("snacktemp") > correcttemp1-10 ){
+  		else if(PlayerPrefs.GetFloat("snacktemp") <= correcttemp1+10 && PlayerPrefs.GetFloat("snacktemp") >= correcttemp1-10 ){
   		justhot = true;
   		toohot = false;
   		lesshot = false;}
@@ -952,7 +952,7 @@ if (PlayerPrefs.GetFloat("snacktemp") > correcttemp1+10){
   		lesssalty = true;
   		toosalty = false;
   		justsalty = false;}
-  		else if(PlayerPrefs.GetFloat("saltinsnack") < correctsalt1+1 && PlayerPrefs.GetFloat("saltinsnack") > correctsalt1-1 ){
+  		else if(PlayerPrefs.GetFloat("saltinsnack") <= correctsalt1+1 && PlayerPrefs.GetFloat("saltinsnack") >= correctsalt1-1 ){
   		justsalty = true;
   		toosalty = false;
   		lesssalty = false;}
@@ -1230,8 +1230,8 @@ void sold25off()
       }
 	
   /// <summary>
-  /// Unity does not call Main on a C# MonoBehaviour, so these alpha settings are applied only if
-  /// something invokes Main explicitly.
+  /// Unity does not call Main on a C# MonoBehaviour, so Start calls it to make the feedback colours
+  /// opaque.
   /// </summary>
   void Main () {
   	badcolor.a = 1;

@@ -132,8 +132,6 @@ public class tutorial : UnityEngine.MonoBehaviour
 			float num = UnityEngine.Mathf.PingPong(UnityEngine.Time.time, (float)duration) / (float)duration;
 			cam.camera.backgroundColor = UnityEngine.Color.Lerp(color1, windy, num);
 		}
-		// OnGUI later overwrites timetext with the raw countdown value each GUI pass, so this
-		// mapping only shows until OnGUI runs.
 		if (time == 24)
 		{
 			timetext.text = "Hour: 0";
@@ -281,7 +279,6 @@ public class tutorial : UnityEngine.MonoBehaviour
 		temptext.text = temp.ToString();
 		snackstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(snacks.ToString(), "/3");
 		moneytext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("$ ", money.ToString());
-		timetext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Hour: ", time.ToString());
 		// The Continue button only appears after 31 seconds since the level loaded.
 		if (continue1 == flag && !(UnityEngine.Time.timeSinceLevelLoad <= (float)31) && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 50), (float)(UnityEngine.Screen.height / 2 + 75), (float)150, (float)75), "Continue..."))
 		{
