@@ -313,7 +313,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
@@ -355,7 +355,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
@@ -395,7 +395,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
@@ -435,7 +435,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
@@ -475,7 +475,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
@@ -513,7 +513,7 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0){
 correctwaitime *= .2f;}
 if(PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;}
-if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0 && triple == false){
+if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 && PlayerPrefs.GetFloat("UsedBillBoard") > 0){
 correctwaitime *= .5f;
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){
