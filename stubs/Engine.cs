@@ -160,8 +160,9 @@ namespace UnityEngine
 
 		internal static bool Button(string label)
 		{
-			Drawn.Add("button: " + Flat(label));
-			if (click == null || Flat(label) != click)
+			label = Flat(label);
+			Drawn.Add("button: " + label);
+			if (click == null || label != click)
 			{
 				return false;
 			}
