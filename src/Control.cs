@@ -637,6 +637,39 @@ if (GUI.Button (new Rect (122, 170, 80, 52), "5x")){
       		if(Application.loadedLevel == 1){
       		 	firstdaystuff.active = false;}
       	daysnacks = (int)PlayerPrefs.GetFloat("Snacks");
+				// Records are updated at the day end, with the interval, weather, salt and temperature
+				// of the day just played. Any value below the 10000 marker creates the first record.
+				correctwaittime1 = Mathf.Abs(correctwaittime1);
+				if(PlayerPrefs.GetFloat("summerbest") > correctwaittime1 && burninghot == aa){
+					PlayerPrefs.SetFloat("summerbest", correctwaittime1);
+					PlayerPrefs.SetFloat("summerbestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("summerbesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
+				if(PlayerPrefs.GetFloat("tornadobest") > correctwaittime1 && tornado == aa){
+					PlayerPrefs.SetFloat("tornadobest", correctwaittime1);
+					PlayerPrefs.SetFloat("tornadobestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("tornadobesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
+				if(PlayerPrefs.GetFloat("cloudybest") > correctwaittime1 && cloudy == aa){
+					PlayerPrefs.SetFloat("cloudybest", correctwaittime1);
+					PlayerPrefs.SetFloat("cloudybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("cloudybesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
+				if(PlayerPrefs.GetFloat("snowybest") > correctwaittime1 && snowy == aa){
+					PlayerPrefs.SetFloat("snowybest", correctwaittime1);
+					PlayerPrefs.SetFloat("snowybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("snowybesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
+				if(PlayerPrefs.GetFloat("rainnybest") > correctwaittime1 && rainny == aa){
+					PlayerPrefs.SetFloat("rainnybest", correctwaittime1);
+					PlayerPrefs.SetFloat("rainnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("rainnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
+				if(PlayerPrefs.GetFloat("sunnybest") > correctwaittime1 && sunny == aa){
+					PlayerPrefs.SetFloat("sunnybest", correctwaittime1);
+					PlayerPrefs.SetFloat("sunnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
+					PlayerPrefs.SetFloat("sunnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
+					Debug.Log("new record set");}
       	weather = Random.Range(0, 25);
       	weatherset = true;
       	percenttodaysold.active = true;
@@ -733,40 +766,6 @@ if(PlayerPrefs.GetInt("DaysuntilBonus") < 1){
 					PlayerPrefs.SetFloat("UsedTV", PlayerPrefs.GetFloat("UsedTV")-1);}
 				if(PlayerPrefs.GetFloat("UsedNews") > 0){
 					PlayerPrefs.SetFloat("UsedNews", PlayerPrefs.GetFloat("UsedNews")-1);}
-				// Records are updated on "New Day" using the interval from the day just played,
-				// but they are checked against the weather already rolled for the coming day. Any
-				// value below the 10000 marker creates the first record.
-				correctwaittime1 = Mathf.Abs(correctwaittime1);
-				if(PlayerPrefs.GetFloat("summerbest") > correctwaittime1 && burninghot == aa){
-					PlayerPrefs.SetFloat("summerbest", correctwaittime1);
-					PlayerPrefs.SetFloat("summerbestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("summerbesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("tornadobest") > correctwaittime1 && tornado == aa){
-					PlayerPrefs.SetFloat("tornadobest", correctwaittime1);
-					PlayerPrefs.SetFloat("tornadobestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("tornadobesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("cloudybest") > correctwaittime1 && cloudy == aa){
-					PlayerPrefs.SetFloat("cloudybest", correctwaittime1);
-					PlayerPrefs.SetFloat("cloudybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("cloudybesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("snowybest") > correctwaittime1 && snowy == aa){
-					PlayerPrefs.SetFloat("snowybest", correctwaittime1);
-					PlayerPrefs.SetFloat("snowybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("snowybesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("rainnybest") > correctwaittime1 && rainny == aa){
-					PlayerPrefs.SetFloat("rainnybest", correctwaittime1);
-					PlayerPrefs.SetFloat("rainnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("rainnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("sunnybest") > correctwaittime1 && sunny == aa){
-					PlayerPrefs.SetFloat("sunnybest", correctwaittime1);
-					PlayerPrefs.SetFloat("sunnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
-					PlayerPrefs.SetFloat("sunnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
-					Debug.Log("new record set");}
 		}}
 ////weatherstuff		
 			if(weather > 4 && weather < 9){

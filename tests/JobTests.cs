@@ -96,16 +96,18 @@ public class JobTests
 	[Fact]
 	public void Job05_New_day_counts_days_ads_and_countdowns_and_keeps_the_best_recipe()
 	{
-		Level(3);
+		// Day 1 is burning hot at salt 1, temp 65; day 2 rainy at salt 2; its end rolls burning hot.
+		Level(3, 18);
 		PlayerPrefs.SetFloat("UsedTV", 7);
-		Run("wait 25", "click Snack+1", "click New Day");
+		Run("wait 25", "click Snack+1", "click Salt+", "click New Day");
 		Assert.Equal(1f, Pref("Days"));
 		Assert.Equal(6f, Pref("UsedTV"));
 		Assert.Equal(2, PlayerPrefs.GetInt("DaysuntilPachinko"));
 		Assert.Equal(6, PlayerPrefs.GetInt("DaysuntilBonus"));
+		Run("wait 25");
 		Assert.True(Shown("box: Best Salt: 1") && Shown("box: Best Temp: 65"));
 		PlayerPrefs.SetInt("DaysuntilPachinko", 0);
-		Run("wait 26");
+		Run("wait 0.1");
 		Assert.Equal(5, Application.loadedLevel);
 	}
 
