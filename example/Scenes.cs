@@ -65,16 +65,13 @@ public static class Scenes
 		return o;
 	}
 
-	/// <summary>Level 0, with the music, made once and kept across loads.</summary>
+	/// <summary>Level 0, with the music, kept across loads.</summary>
 	static void Tutorial()
 	{
-		if (!System.Array.Exists(Engine.Objects, o => o.name == "Music"))
-		{
-			GameObject music = Sound("Music");
-			music.tag = "Player";
-			music.audio.Play();
-			music.AddComponent<dontdestroyonload>();
-		}
+		GameObject music = Sound("Music");
+		music.tag = "Player";
+		music.audio.Play();
+		music.AddComponent<dontdestroyonload>();
 		tutorial t = Sound("Tutorial").AddComponent<tutorial>();
 		t.MenuSkin = new GUISkin();
 		t.onesnackplease = Obj("onesnackplease");

@@ -181,7 +181,9 @@ public class JobTests
 	[Fact]
 	public void Job10_Win_screen_counts_the_days_flashes_and_starts_over()
 	{
-		Level(3);
+		Tutorial();
+		PlayerPrefs.SetFloat("Money", 600);
+		Run("click Buy Food Truck - $ 45", "wait 1.7", "click Buy Shop - $ 250", "wait 1.7");
 		PlayerPrefs.SetFloat("Money", 25001);
 		PlayerPrefs.SetFloat("Days", 12);
 		PlayerPrefs.SetInt("cheater", 1);
@@ -205,6 +207,7 @@ public class JobTests
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(0f, Pref("Days"));
 		Assert.Equal(1, PlayerPrefs.GetInt("cheater"));
+		Assert.Single(Engine.Objects, o => o.name == "Music" && o.activeSelf && o.audio.isPlaying);
 	}
 
 	[Fact]
