@@ -201,6 +201,7 @@ public static class Scenes
 		for (int i = 1; i <= 3; i++)
 		{
 			GameObject bat = Obj("bat" + i, true, bats);
+			bat.transform.position = bats.transform.position;
 			bat.AddComponent<batsMove>();
 			Obj("batModel", true, bat).AddComponent<Animation>().AddClip("fly");
 		}

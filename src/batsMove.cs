@@ -24,7 +24,7 @@ public class batsMove : MonoBehaviour {
 	/// </summary>
 	public virtual void Start () {
 		Wander();
-		_Yposition = transform.position.y;
+		_Yposition = transform.position.y - transform.parent.transform.position.y;
 		
 		float _scale = Random.Range (_minScale, _maxScale);
 		transform.localScale = new Vector3(_scale,_scale,_scale);
@@ -32,7 +32,7 @@ public class batsMove : MonoBehaviour {
 		// Spawns within _spawnSphere units of the parent, e.g. 350 gives up to 700 across.
 		transform.position = Random.insideUnitSphere * _spawnSphere + transform.parent.transform.position;
 		
-		// _Yposition here is the local start y, added again on top of the parent's y.
+		// _Yposition is the local start y, added on top of the parent's y.
 		float _newY = Random.Range(-25, 25) + _Yposition + transform.parent.transform.position.y;
 		
 		Vector3 _myTransform = transform.position;
@@ -70,7 +70,7 @@ public class batsMove : MonoBehaviour {
 						_aState.speed = 0.1f;	
 						wayPoint.x = transform.position.x + Random.Range(-50, 50);
 						wayPoint.z = transform.position.z + Random.Range(-50, 50);
-						wayPoint.y = Random.Range(-25, 25) + _Yposition;
+						wayPoint.y = Random.Range(-25, 25) + _Yposition + transform.parent.transform.position.y;
 						wayPoint.y = wayPoint.y - _diveValue;
 						_dived = true;
 				}

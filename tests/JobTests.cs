@@ -97,7 +97,7 @@ public class JobTests
 	public void Job05_New_day_counts_days_ads_and_countdowns_and_keeps_the_best_recipe()
 	{
 		// Day 1 is burning hot at salt 1, temp 65; day 2 rainy at salt 2; its end rolls burning hot.
-		Level(3, 18);
+		Level(3, 78);
 		PlayerPrefs.SetFloat("UsedTV", 7);
 		Run("wait 25", "click Snack+1", "click Salt+", "click New Day");
 		Assert.Equal(1f, Pref("Days"));
@@ -133,7 +133,7 @@ public class JobTests
 	[Fact]
 	public void Job07_Weather_sets_the_stand_snow_car_icon_and_sky()
 	{
-		Control c = Level(2, 10);
+		Control c = Level(2, 3);
 		Run("wait 0.5");
 		Assert.True(Obj("StandVeryHot").activeSelf);
 		Assert.Equal(Find<backgroundcolor>().burninghot, c.cam.camera.backgroundColor);
@@ -256,6 +256,7 @@ public class JobTests
 		Assert.Equal(0.1f, Wings("bat1").speed);
 		Assert.InRange(Wings("bat2").speed, 50 * 0.06f, 65 * 0.06f);
 		Vector3 start = Obj("bat2").transform.position;
+		Assert.InRange(start.y, 170f, 230f);
 		int flickers = 0;
 		for (int i = 0; i < 50; i++)
 		{
