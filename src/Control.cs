@@ -704,7 +704,7 @@ if(PlayerPrefs.GetInt("DaysuntilBonus") < 1){
 		    if (GUI.Button (new Rect (0, 0, 75, 75), new GUIContent(texhelp))){
       		if(cheatertexture1.active == aa){
       			cheatertexture1.active = false;}
-      			else if(cheatertexture.active == false){
+      			else if(cheatertexture1.active == false){
       			cheatertexture1.active = true;}}
 			 // The bulk buy is only offered if stock stays at or below maxsnacks − snackaddamount.
 			 // It costs $1 per snack, the same price as Snack+1.
