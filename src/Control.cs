@@ -280,8 +280,8 @@ snowcar.active = false;}}
 		Invoke("Purchase", 0.001f);
 		timer = correctwaitime;}
 	else{
-// "OUT" replaces the count whenever stock is zero or negative. The text is rewritten later in the
-// same Update, so what remains on screen depends on the frame order.
+// During the day "OUT" replaces the count whenever stock is zero or negative; the count below
+// leaves it in place.
 if(PlayerPrefs.GetFloat("Snacks") == 0 || PlayerPrefs.GetFloat("Snacks") < 0){
 snackstext.text = "OUT";}}
 
@@ -535,7 +535,8 @@ correctwaitime *= 1.25f;
 	stuffset = true;}
 	
 	Moneytext.text =  "$ "+PlayerPrefs.GetFloat("Money");
-	snackstext.text = ""+PlayerPrefs.GetFloat("Snacks")+"/"+maxsnacks;
+	if(PlayerPrefs.GetFloat("Snacks") > 0 || dateplaying == false){
+	snackstext.text = ""+PlayerPrefs.GetFloat("Snacks")+"/"+maxsnacks;}
 	saltinsnacktext.text = PlayerPrefs.GetFloat("saltinsnack").ToString();
 	temptext.text = PlayerPrefs.GetFloat("snacktemp").ToString();
 		if(dateplaying == aa){
