@@ -966,8 +966,7 @@ PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")-1);
 		PlayerPrefs.SetInt("streak", 0);}
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-1);}
-// The int Random.Range excludes its max, so the last comment in each list is never shown.
-ran = Random.Range(0, 11);
+ran = Random.Range(0, 12);
 if(ran == 0){
 		comments.text = "So freakin hot and salty!";}
 		if(ran == 1){
@@ -1000,7 +999,7 @@ if(toohot == a && justsalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-0);}
 comments.renderer.material.color = ehcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "Hot Hot Hot!";}
 		if(ran == 1){
@@ -1024,7 +1023,7 @@ if(toohot == a && lesssalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-1);}
 comments.renderer.material.color = badcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "Add salt, keep it cooler. Please.";}
 		if(ran == 1){
@@ -1047,7 +1046,7 @@ if(lesshot == a && toosalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-1);}
 comments.renderer.material.color = badcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "Too cold annnd too salty, YUCK!";}
 		if(ran == 1){
@@ -1070,7 +1069,7 @@ if(lesshot == a && justsalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-0);}
 comments.renderer.material.color = ehcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "Insert Frozen reference here.";}
 		if(ran == 1){
@@ -1093,7 +1092,7 @@ if(lesshot == a && lesssalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-1);}
 comments.renderer.material.color = badcolor;
-ran = Random.Range(0, 7);
+ran = Random.Range(0, 8);
 if(ran == 0){
 		comments.text = "Cold and needs more salt.";}
 		if(ran == 1){
@@ -1117,7 +1116,7 @@ if(justhot == a && toosalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-0);}
 comments.renderer.material.color = ehcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "Tone it down on the salt!";}
 		if(ran == 1){
@@ -1139,7 +1138,7 @@ if(justhot == a && lesssalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")-0);}
 comments.renderer.material.color = ehcolor;
-ran = Random.Range(0, 6);
+ran = Random.Range(0, 7);
 if(ran == 0){
 		comments.text = "hmmm, needs more salt.";}
 		if(ran == 1){
@@ -1163,7 +1162,7 @@ if(justhot == a && justsalty == a){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")+1);}
 comments.renderer.material.color = goodcolor;
-ran = Random.Range(0, 11);
+ran = Random.Range(0, 12);
 if(ran == 0){
 		comments.text = "I'M GONNA TWETTER THIS!";}
 		if(ran == 1){
@@ -1198,7 +1197,7 @@ if(ran == 0){
 			else{
 			PlayerPrefs.SetInt("streak", PlayerPrefs.GetInt("streak")+1);}
 comments.renderer.material.color = goodcolor;
-ran = Random.Range(0, 11);
+ran = Random.Range(0, 12);
 if(ran == 0){
 		comments.text = "I'M GONNA TWETTER THIS!";}
 		if(ran == 1){
