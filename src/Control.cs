@@ -144,13 +144,12 @@ firstdaystuff.active = true;}
 }
 	
 void Update(){
- var aa =true;
 // Money under 1 is clamped to 0 every frame. That means the negative-money check at the end of
 // Update can only fire within the same frame.
 if(PlayerPrefs.GetFloat("Money") < 1){
 PlayerPrefs.SetFloat("Money", 0);
 }
-if(Input.GetKeyDown("c") && dateplaying == aa){
+if(Input.GetKeyDown("c") && dateplaying == true){
 	if(camfly.active == false){
 camfly.active = true;
 		        cam.active = false;}
@@ -171,7 +170,7 @@ if(timeinday > Random.Range(17,20)){
 comments.text = string.Empty;}
 if(PlayerPrefs.GetFloat("Snacks") < 0){
 PlayerPrefs.SetFloat("Snacks", 0);}
-if(dateplaying == aa){
+if(dateplaying == true){
 if(PlayerPrefs.GetFloat("Snacks") == 0){
 closed.active = true;}
 else{
@@ -180,12 +179,12 @@ if(PlayerPrefs.GetFloat("UsedNews") > 0 && PlayerPrefs.GetFloat("UsedTV") > 0 &&
 triple = true;}
 if(PlayerPrefs.GetFloat("UsedNews") < 1 || PlayerPrefs.GetFloat("UsedTV") < 1 || PlayerPrefs.GetFloat("UsedBillBoard") < 1){ 
 triple = false;}
-if(dateplaying ==aa){
+if(dateplaying ==true){
 weatherset = false;
 percenttodaysold.active = false;
 daystext.text = ""+PlayerPrefs.GetFloat("Days") +" Days Gone By";}
-if(dateplaying == aa){
-if(sunny == aa && changelight == aa){
+if(dateplaying == true){
+if(sunny == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 0.01f);
@@ -199,7 +198,7 @@ StandCloudy.active = false;
 if(Application.loadedLevel == 2){
 snowcar.active = false;}}
 
-if(rainny == aa && changelight == aa){
+if(rainny == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 1.1f);
@@ -214,7 +213,7 @@ if(Application.loadedLevel == 2){
 snowcar.active = false;}}
 
 
-if(snowy == aa && changelight == aa){
+if(snowy == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 1.1f);
@@ -229,7 +228,7 @@ if(Application.loadedLevel == 2){
 snowcar.active = true;}}
 
 
-if(cloudy == aa && changelight == aa){
+if(cloudy == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 1.1f);
@@ -244,7 +243,7 @@ if(Application.loadedLevel == 2){
 snowcar.active = false;}}
 
 
-if(burninghot == aa && changelight == aa){
+if(burninghot == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 1.1f);
@@ -259,7 +258,7 @@ if(Application.loadedLevel == 2){
 snowcar.active = false;}}
 
 
-if(tornado == aa && changelight == aa){
+if(tornado == true && changelight == true){
 black.active = false;      	
      	Instantiate(transition, transform.position, transform.rotation);
       	Invoke("blackoff", 1.1f);
@@ -288,7 +287,7 @@ snackstext.text = "OUT";}}
 
 
 /////sunny
-     if (sunny == aa && stuffset == false){
+     if (sunny == true && stuffset == false){
  correcttemp = Random.Range(47, 53)-PlayerPrefs.GetFloat("snacktemp");
 // Adding snacktemp back gives the day's target temperature itself. feedback() compares against
 // this value later.
@@ -338,7 +337,7 @@ badstreak.active = false;}
 
 /////rainy
 
-     if (rainny == aa && stuffset == false){
+     if (rainny == true && stuffset == false){
  correcttemp = Random.Range(78, 81)-PlayerPrefs.GetFloat("snacktemp");
 correcttemp1 = correcttemp+PlayerPrefs.GetFloat("snacktemp");
 		correcttemp = Mathf.Abs(correcttemp); 
@@ -378,7 +377,7 @@ badstreak.active = false;}
 	
 /////Snowy
 
-     if (snowy == aa && stuffset == false){
+     if (snowy == true && stuffset == false){
  correcttemp = Random.Range(105, 100)-PlayerPrefs.GetFloat("snacktemp");
 correcttemp1 = correcttemp+PlayerPrefs.GetFloat("snacktemp");
 		correcttemp = Mathf.Abs(correcttemp); 
@@ -418,7 +417,7 @@ badstreak.active = false;}
 	
 /////cloudy
 
-     if (cloudy == aa && stuffset == false){
+     if (cloudy == true && stuffset == false){
  correcttemp = Random.Range(70, 75)-PlayerPrefs.GetFloat("snacktemp");
 correcttemp1 = correcttemp+PlayerPrefs.GetFloat("snacktemp");
 		correcttemp = Mathf.Abs(correcttemp); 
@@ -458,7 +457,7 @@ badstreak.active = false;}
 	
 /////boiling hot
 
-     if (burninghot == aa && stuffset == false){
+     if (burninghot == true && stuffset == false){
  correcttemp = Random.Range(37, 33)-PlayerPrefs.GetFloat("snacktemp");
 correcttemp1 = correcttemp+PlayerPrefs.GetFloat("snacktemp");
 		correcttemp = Mathf.Abs(correcttemp); 
@@ -496,7 +495,7 @@ correctwaitime *= 1.25f;
 	badstreak.active = false;}
 	stuffset = true;}}
 	/////tornado
-if (tornado == aa && stuffset == false){
+if (tornado == true && stuffset == false){
  correcttemp = Random.Range(85, 95)-PlayerPrefs.GetFloat("snacktemp");
 correcttemp1 = correcttemp+PlayerPrefs.GetFloat("snacktemp");
 		correcttemp = Mathf.Abs(correcttemp); 
@@ -539,13 +538,13 @@ correctwaitime *= 1.25f;
 	snackstext.text = ""+PlayerPrefs.GetFloat("Snacks")+"/"+maxsnacks;}
 	saltinsnacktext.text = PlayerPrefs.GetFloat("saltinsnack").ToString();
 	temptext.text = PlayerPrefs.GetFloat("snacktemp").ToString();
-		if(dateplaying == aa){
+		if(dateplaying == true){
 	timeindayleft.text = "Hour: "+timeinday;}
 	
 	if(PlayerPrefs.GetFloat("Money") < 0){
 	print("negitive money, you lose");}}
 void OnGUI() 
-	{ var aa =true;
+	{
 		GUI.skin = MenuSkin;
 	    GUI.skin.label.fontSize = GUI.skin.box.fontSize = GUI.skin.button.fontSize = fontSize;
 //leveltag
@@ -559,7 +558,7 @@ void OnGUI()
 		    	PlayerPrefs.SetInt("level", 4);}
 		     if (Input.GetKeyDown(KeyCode.Escape) && escape1 == false){
 		    	escape1 = true;}
-		     if(escape1 == aa){
+		     if(escape1 == true){
 		           if (GUI.Button (new Rect (Screen.width/2 + 65, 245, 230, 30), "QUIT GAME")){
 		        	   escape1 = false;
 		               Application.Quit();}
@@ -567,7 +566,7 @@ void OnGUI()
 		        	   escape1 = false;}
 		     }
 //level 1 upgrade	      
-	      if(PlayerPrefs.GetInt("level") == 1 && !(PlayerPrefs.GetFloat("Money") <= 50) && Application.loadedLevel == 1 && dateplaying == aa){
+	      if(PlayerPrefs.GetInt("level") == 1 && !(PlayerPrefs.GetFloat("Money") <= 50) && Application.loadedLevel == 1 && dateplaying == true){
 	      if (GUI.Button (new Rect (Screen.width/2 -125, 300, 250, 50), "Buy Food Truck - $ 45")){
 				PlayerPrefs.SetFloat("Money", PlayerPrefs.GetFloat("Money")-45);
 		     	PlayerPrefs.SetInt("level", 2);
@@ -576,7 +575,7 @@ void OnGUI()
 	      	Instantiate(levelswitch, transform.position, transform.rotation);
 	    	}}
 // level 2 upgrade	   
- if(PlayerPrefs.GetInt("level") == 2 && !(PlayerPrefs.GetFloat("Money") <= 275) && Application.loadedLevel == 2 && dateplaying == aa){
+ if(PlayerPrefs.GetInt("level") == 2 && !(PlayerPrefs.GetFloat("Money") <= 275) && Application.loadedLevel == 2 && dateplaying == true){
 	      if (GUI.Button (new Rect (Screen.width/2 -105, 300, 200, 50), "Buy Shop - $ 250")){
 				PlayerPrefs.SetFloat("Money", PlayerPrefs.GetFloat("Money")-250);
 		     	PlayerPrefs.SetInt("level", 3);
@@ -585,7 +584,7 @@ void OnGUI()
 	      	Instantiate(levelswitch, transform.position, transform.rotation);
 	     }}
 // level 3 upgrade
-	      if(PlayerPrefs.GetInt("level") == 3 && !(PlayerPrefs.GetFloat("Money") <= 25000)&& Application.loadedLevel == 3 && dateplaying == aa){
+	      if(PlayerPrefs.GetInt("level") == 3 && !(PlayerPrefs.GetFloat("Money") <= 25000)&& Application.loadedLevel == 3 && dateplaying == true){
 	      if (GUI.Button (new Rect (Screen.width/2 -75, 300, 150, 50), "Retire")){
 	      	PlayerPrefs.SetInt("level", 4);
 				Invoke("load4", 1.65f);
@@ -594,7 +593,7 @@ void OnGUI()
 }}
 		
 //buysnackbutton
-	if(dateplaying == aa && camfly.active == false){
+	if(dateplaying == true && camfly.active == false){
 			 // The price uses snackaddamount3 from the previous frame. snackaddamount3 is then
 			 // recomputed as 1.75 × the order size, and the button charges that amount. Because
 			 // the field starts at 0, the first frame only requires money above 0.
@@ -608,7 +607,7 @@ void OnGUI()
 				}}
 //musicplease
 	if(GUI.Button (new Rect (0, 0, 75, 75), new GUIContent(texmusic))){
-	if(musicon == aa){
+	if(musicon == true){
 	      		foreach (GameObject sound in GameObject.FindGameObjectsWithTag("Player")) {
 	      		 sound.audio.Pause();
 	      		sound.GetComponent("dontdestroyonload").active = false;}
@@ -622,7 +621,7 @@ void OnGUI()
 	if(musicon == false){
 	    GUILayout.Box( "OFF",customGuiStyle);}
 //gametimespeedup
-if(dateplaying == aa){
+if(dateplaying == true){
 GUI.Box(new Rect(18, 100, 200, 120), "Speed");
 if (GUI.Button (new Rect (122, 122, 80, 52), "1x")){
       Time.timeScale = 1;}
@@ -641,32 +640,32 @@ if (GUI.Button (new Rect (122, 170, 80, 52), "5x")){
 				// Records are updated at the day end, with the interval, weather, salt and temperature
 				// of the day just played. Any value below the 10000 marker creates the first record.
 				correctwaittime1 = Mathf.Abs(correctwaittime1);
-				if(PlayerPrefs.GetFloat("summerbest") > correctwaittime1 && burninghot == aa){
+				if(PlayerPrefs.GetFloat("summerbest") > correctwaittime1 && burninghot == true){
 					PlayerPrefs.SetFloat("summerbest", correctwaittime1);
 					PlayerPrefs.SetFloat("summerbestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("summerbesttemp", PlayerPrefs.GetFloat("snacktemp"));
 					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("tornadobest") > correctwaittime1 && tornado == aa){
+				if(PlayerPrefs.GetFloat("tornadobest") > correctwaittime1 && tornado == true){
 					PlayerPrefs.SetFloat("tornadobest", correctwaittime1);
 					PlayerPrefs.SetFloat("tornadobestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("tornadobesttemp", PlayerPrefs.GetFloat("snacktemp"));
 					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("cloudybest") > correctwaittime1 && cloudy == aa){
+				if(PlayerPrefs.GetFloat("cloudybest") > correctwaittime1 && cloudy == true){
 					PlayerPrefs.SetFloat("cloudybest", correctwaittime1);
 					PlayerPrefs.SetFloat("cloudybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("cloudybesttemp", PlayerPrefs.GetFloat("snacktemp"));
 					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("snowybest") > correctwaittime1 && snowy == aa){
+				if(PlayerPrefs.GetFloat("snowybest") > correctwaittime1 && snowy == true){
 					PlayerPrefs.SetFloat("snowybest", correctwaittime1);
 					PlayerPrefs.SetFloat("snowybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("snowybesttemp", PlayerPrefs.GetFloat("snacktemp"));
 					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("rainnybest") > correctwaittime1 && rainny == aa){
+				if(PlayerPrefs.GetFloat("rainnybest") > correctwaittime1 && rainny == true){
 					PlayerPrefs.SetFloat("rainnybest", correctwaittime1);
 					PlayerPrefs.SetFloat("rainnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("rainnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
 					Debug.Log("new record set");}
-				if(PlayerPrefs.GetFloat("sunnybest") > correctwaittime1 && sunny == aa){
+				if(PlayerPrefs.GetFloat("sunnybest") > correctwaittime1 && sunny == true){
 					PlayerPrefs.SetFloat("sunnybest", correctwaittime1);
 					PlayerPrefs.SetFloat("sunnybestsalt", PlayerPrefs.GetFloat("saltinsnack"));
 					PlayerPrefs.SetFloat("sunnybesttemp", PlayerPrefs.GetFloat("snacktemp"));
@@ -682,7 +681,7 @@ if (GUI.Button (new Rect (122, 170, 80, 52), "5x")){
       	var a2 = Random.Range(5, 25);
       	PlayerPrefs.SetFloat("Money",PlayerPrefs.GetFloat("Money") + (a2*PlayerPrefs.GetFloat("Drivers")));
       	PlayerPrefs.SetFloat("Drivertotaltoday",a2*PlayerPrefs.GetFloat("Drivers"));}
-      if(dateplaying == false && quickend == aa){
+      if(dateplaying == false && quickend == true){
 // These scene loads happen before the extra snacks below are added. The added stock is written to
 // PlayerPrefs anyway, so it persists into the loaded scene.
 if(PlayerPrefs.GetInt("DaysuntilPachinko") < 1){
@@ -694,16 +693,16 @@ if(PlayerPrefs.GetInt("DaysuntilBonus") < 1){
       		cam.gameObject.active = false;
 		    camfly.active = false;
       		cam1.gameObject.active = true;
-      		if(triple == aa){
+      		if(triple == true){
       		GUI.Box(new Rect(Screen.width/2 - 175, Screen.height - 125, 300, 25), "All Three Ads Bonus - 2x More Sales!");}
       		if (PlayerPrefs.GetInt("cheater") == 1){
       		if (GUI.Button (new Rect (0, 0, 75, 75), new GUIContent(tex))){
-      		if(cheatertexture.active == aa){
+      		if(cheatertexture.active == true){
       			cheatertexture.active = false;}
       			else if(cheatertexture.active == false){
       			cheatertexture.active = true;}}}
 		    if (GUI.Button (new Rect (0, 0, 75, 75), new GUIContent(texhelp))){
-      		if(cheatertexture1.active == aa){
+      		if(cheatertexture1.active == true){
       			cheatertexture1.active = false;}
       			else if(cheatertexture1.active == false){
       			cheatertexture1.active = true;}}
@@ -814,37 +813,37 @@ if(PlayerPrefs.GetInt("DaysuntilBonus") < 1){
 				burninghot = false;
 				tornado = false;}
 //wheathericons
-				if(sunny == aa && dateplaying == false){
+				if(sunny == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(sunnyicon));
 				if(PlayerPrefs.GetFloat("sunnybest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("sunnybestsalt")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-25, 150, 25), new GUIContent("Best Temp: "+PlayerPrefs.GetFloat("sunnybesttemp")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-100, 150, 50), new GUIContent("On a Sunny Day\nyour combined..."));}}
-				if(rainny == aa && dateplaying == false){
+				if(rainny == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(rainyicon));
 			if(PlayerPrefs.GetFloat("rainnybest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("rainnybestsalt")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-25, 150, 25), new GUIContent("Best Temp: "+PlayerPrefs.GetFloat("rainnybesttemp")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-100, 150, 50), new GUIContent("On a Rainy Day\nyour combined..."));}}
-				if(snowy == aa && dateplaying == false){
+				if(snowy == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(snowyicon));
 					if(PlayerPrefs.GetFloat("snowybest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("snowybestsalt")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-25, 150, 25), new GUIContent("Best Temp: "+PlayerPrefs.GetFloat("snowybesttemp")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-100, 150, 50), new GUIContent("On a Snowy Day\nyour combined..."));}}
-				if(burninghot == aa && dateplaying == false){
+				if(burninghot == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(buringhoticon));
 					if(PlayerPrefs.GetFloat("summerbest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("summerbestsalt")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-25, 150, 25), new GUIContent("Best Temp: "+PlayerPrefs.GetFloat("summerbesttemp")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-100, 150, 50), new GUIContent("On a Boiling Day\nyour combined..."));}}
-				if(cloudy == aa && dateplaying == false){
+				if(cloudy == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(cloudyicon));
 				if(PlayerPrefs.GetFloat("cloudybest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("cloudybestsalt")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-25, 150, 25), new GUIContent("Best Temp: "+PlayerPrefs.GetFloat("cloudybesttemp")));
 				GUI.Box(new Rect(Screen.width-250, Screen.height-100, 150, 50), new GUIContent("On a Cloudy Day\nyour combined..."));}}
-				if(tornado == aa && dateplaying == false){
+				if(tornado == true && dateplaying == false){
 				GUI.Box(new Rect(Screen.width-100, Screen.height-100, 100, 100), new GUIContent(tornadoicon));
 				if(PlayerPrefs.GetFloat("tornadobest") != 10000){
 				GUI.Box(new Rect(Screen.width-250, Screen.height-50, 150, 25), new GUIContent("Best Salt: "+PlayerPrefs.GetFloat("tornadobestsalt")));
@@ -859,7 +858,6 @@ if(PlayerPrefs.GetInt("DaysuntilBonus") < 1){
 /// Invoke calls until "New Day" restores it to 1.
 /// </summary>
 void Day(){
-var a =true;
 // quickend is set back to true on every tick, so OnGUI's end-of-day menu only shows once Day has
 // run at least once after the day closes.
 quickend = true;
@@ -867,7 +865,7 @@ if(timeinday < 24){
       dateplaying = true;}
       else{
       dateplaying = false;}
-      if(dateplaying == a){
+      if(dateplaying == true){
       timeinday ++;}
       else if(dateplaying == false){
       timeindayleft.text = "Day Over";
@@ -878,21 +876,21 @@ if(timeinday < 24){
 /// pays a $5 bonus. numberofcars starts at 19, so the first sale triggers it.
 /// </summary>
 void Purchase()
-{var a =true;
-	if(dateplaying == a){
+{
+	if(dateplaying == true){
 	if(PlayerPrefs.GetInt("level") == 3){	
 	numberofcars += 1;
-	if(sunny == a){
+	if(sunny == true){
 	car1.gameObject.renderer.material.color = suncolor;}
-	if(rainny == a){
+	if(rainny == true){
 	car1.gameObject.renderer.material.color = wetcolor;}
-	if(snowy == a){
+	if(snowy == true){
 	car1.gameObject.renderer.material.color = snowcolor;}
-	if(tornado == a){
+	if(tornado == true){
 	car1.gameObject.renderer.material.color = tornadocolor;}
-	if(burninghot == a){
+	if(burninghot == true){
 	car1.gameObject.renderer.material.color = veryhotcolor;}
-	if(cloudy == a){
+	if(cloudy == true){
 	car1.gameObject.renderer.material.color = wintercolor;}
 	if(numberofcars == 20){
 	var car0 = (GameObject)Instantiate(car, transform.position, transform.rotation);
@@ -930,7 +928,7 @@ void load4(){
 /// by 1 and the streak by 1. A streak above 5 instead resets to 0 on any result that isn't good on
 /// both. Only a result that is right on both raises rep and the streak.
 /// </summary>
-void feedback(){var a =true;
+void feedback(){
 ////HOTNESS STUFF
 if (PlayerPrefs.GetFloat("snacktemp") > correcttemp1+10){
       		toohot = true;
@@ -959,7 +957,7 @@ if (PlayerPrefs.GetFloat("snacktemp") > correcttemp1+10){
 
  
 
- if(toohot == a && toosalty == a){
+ if(toohot == true && toosalty == true){
 comments.renderer.material.color = badcolor;
 PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")-1);
 		if(PlayerPrefs.GetInt("streak") > 5){
@@ -993,7 +991,7 @@ if(ran == 0){
 		comments.text = "So freakin hot and salty!";}}
 		
 		
-if(toohot == a && justsalty == a){
+if(toohot == true && justsalty == true){
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
 			else{
@@ -1016,7 +1014,7 @@ if(ran == 0){
 		comments.text = "TOO HOT!";}}
 		
 		
-if(toohot == a && lesssalty == a){
+if(toohot == true && lesssalty == true){
 		PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")-1);
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
@@ -1039,7 +1037,7 @@ if(ran == 0){
 		if(ran == 6){
 		comments.text = "MORE SALT MORE ICE!";}}
 
-if(lesshot == a && toosalty == a){
+if(lesshot == true && toosalty == true){
 		PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")-1);
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
@@ -1063,7 +1061,7 @@ if(ran == 0){
 		comments.text = "Too cold annnd too salty, YUCK!";}}
 		
 		
-if(lesshot == a && justsalty == a){
+if(lesshot == true && justsalty == true){
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
 			else{
@@ -1085,7 +1083,7 @@ if(ran == 0){
 		if(ran == 6){
 		comments.text = "LET IT GOOOO, LET IT GOOO!";}}
 
-if(lesshot == a && lesssalty == a){
+if(lesshot == true && lesssalty == true){
 		PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")-1);
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
@@ -1110,7 +1108,7 @@ if(ran == 0){
 		if(ran == 7){
 		comments.text = "So damn cold, AND add more salt!";}}
 		
-if(justhot == a && toosalty == a){
+if(justhot == true && toosalty == true){
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
 			else{
@@ -1132,7 +1130,7 @@ if(ran == 0){
 		if(ran == 6){
 		comments.text = "Woah woah woah, too much salt!";}}
 	
-if(justhot == a && lesssalty == a){
+if(justhot == true && lesssalty == true){
 		if(PlayerPrefs.GetInt("streak") > 5){
 			PlayerPrefs.SetInt("streak", 0);}
 			else{
@@ -1154,7 +1152,7 @@ if(ran == 0){
 		if(ran == 6){
 		comments.text = "Add more salt please!";}}
 
-if(justhot == a && justsalty == a){
+if(justhot == true && justsalty == true){
 		PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")+1);
 		// A streak below −5 is reset to 0 by a good result instead of being incremented.
 		if(PlayerPrefs.GetInt("streak") < -5){
@@ -1190,7 +1188,7 @@ if(ran == 0){
 		
 		// The flags are mutually exclusive, so this test matches exactly when the block above it
 		// runs. A good result is therefore applied twice: rep and the streak each go up by 2.
-		if(toohot == false && lesshot == false && lesssalty == false && toosalty == false && justhot == a && justsalty == a){
+		if(toohot == false && lesshot == false && lesssalty == false && toosalty == false && justhot == true && justsalty == true){
 		PlayerPrefs.SetInt("rep", PlayerPrefs.GetInt("rep")+1);
 		if(PlayerPrefs.GetInt("streak") < -5){
 			PlayerPrefs.SetInt("streak", 0);}
