@@ -29,7 +29,7 @@ public GameObject camfly;
 public GameObject closed;
 
 public float snackaddamount2;
-private float snackaddamount3;
+private float daytimeordercost;
 
 public bool dateplaying = true;
 public bool toosalty;
@@ -594,14 +594,14 @@ void OnGUI()
 		
 //buysnackbutton
 	if(dateplaying == true && camfly.active == false){
-			 // The price uses snackaddamount3 from the previous frame. snackaddamount3 is then
+			 // The price uses daytimeordercost from the previous frame. daytimeordercost is then
 			 // recomputed as 1.75 × the order size, and the button charges that amount. Because
 			 // the field starts at 0, the first frame only requires money above 0.
-			 if(!(PlayerPrefs.GetFloat("Snacks") >= maxsnacks) && !(PlayerPrefs.GetFloat("Money") <= snackaddamount3+snackaddamount3)){
-			 	snackaddamount3 = snackaddamount2*1.75f;
-				if (GUI.Button (new Rect (Screen.width-135, 0, 135, 85), "Snack+"+snackaddamount2+" \n Daytime Order \n Costs: $"+snackaddamount3)){
+			 if(!(PlayerPrefs.GetFloat("Snacks") >= maxsnacks) && !(PlayerPrefs.GetFloat("Money") <= daytimeordercost+daytimeordercost)){
+			 	daytimeordercost = snackaddamount2*1.75f;
+				if (GUI.Button (new Rect (Screen.width-135, 0, 135, 85), "Snack+"+snackaddamount2+" \n Daytime Order \n Costs: $"+daytimeordercost)){
 					PlayerPrefs.SetFloat("Snacks", PlayerPrefs.GetFloat("Snacks") + snackaddamount2);
-					PlayerPrefs.SetFloat("Money", PlayerPrefs.GetFloat("Money") - snackaddamount3); 
+					PlayerPrefs.SetFloat("Money", PlayerPrefs.GetFloat("Money") - daytimeordercost); 
 					snackstext.text = ""+PlayerPrefs.GetFloat("Snacks")+"/"+maxsnacks;
 					daysnackstotal = (int)(daysnackstotal + snackaddamount2);
 				}}
@@ -678,9 +678,9 @@ if (GUI.Button (new Rect (122, 170, 80, 52), "5x")){
       	// stocked with 5 left gives 15 out of 20.
       	daysnacks = daysnackstotal-daysnacks;
       	daysnackstotalone.text = ""+daysnacks+" out of "+daysnackstotal+" Snacks sold today";
-      	var a2 = Random.Range(5, 25);
-      	PlayerPrefs.SetFloat("Money",PlayerPrefs.GetFloat("Money") + (a2*PlayerPrefs.GetFloat("Drivers")));
-      	PlayerPrefs.SetFloat("Drivertotaltoday",a2*PlayerPrefs.GetFloat("Drivers"));}
+      	var driverpay = Random.Range(5, 25);
+      	PlayerPrefs.SetFloat("Money",PlayerPrefs.GetFloat("Money") + (driverpay*PlayerPrefs.GetFloat("Drivers")));
+      	PlayerPrefs.SetFloat("Drivertotaltoday",driverpay*PlayerPrefs.GetFloat("Drivers"));}
       if(dateplaying == false && quickend == true){
 // These scene loads happen before the extra snacks below are added. The added stock is written to
 // PlayerPrefs anyway, so it persists into the loaded scene.
