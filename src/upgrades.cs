@@ -36,126 +36,125 @@ public class upgrades : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedNews") >= (float)0))
+		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedNews") >= 0))
 		{
-			UnityEngine.PlayerPrefs.SetFloat("UsedNews", (float)0);
+			UnityEngine.PlayerPrefs.SetFloat("UsedNews", 0);
 		}
-		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedTV") >= (float)0))
+		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedTV") >= 0))
 		{
-			UnityEngine.PlayerPrefs.SetFloat("UsedTV", (float)0);
+			UnityEngine.PlayerPrefs.SetFloat("UsedTV", 0);
 		}
-		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") >= (float)0))
+		if (!(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") >= 0))
 		{
-			UnityEngine.PlayerPrefs.SetFloat("UsedBillBoard", (float)0);
+			UnityEngine.PlayerPrefs.SetFloat("UsedBillBoard", 0);
 		}
 	}
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Expects a Control component on the same GameObject; the panel hides while its black
 		// object is active or dateplaying is set.
-		Control control = (Control)((UnityEngine.Component)this).gameObject.GetComponent("Control");
+		Control control = (Control)gameObject.GetComponent("Control");
 		if (!control.black.active && !control.dateplaying)
 		{
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 100), (float)400, (float)100), string.Empty);
+			UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 100, 400, 100), string.Empty);
 			// Money must be strictly above the price ($500), so exactly $500 cannot buy the TV ad.
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= (float)500) && UnityEngine.PlayerPrefs.GetFloat("UsedTV") == (float)0 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), new UnityEngine.GUIContent(string.Empty, tvtex)))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= 500) && UnityEngine.PlayerPrefs.GetFloat("UsedTV") == 0 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 95, 100, 100), new UnityEngine.GUIContent(string.Empty, tvtex)))
 			{
 				opentv = true;
 				opennewspaper = false;
 				openbillboard = false;
 			}
-			if (opentv == flag)
+			if (opentv == true)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 125), (float)250, (float)25), "7 Days - 10x Sales for $500"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 125, 250, 25), "7 Days - 10x Sales for $500"))
 				{
 					opentv = false;
-					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - (float)500);
+					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - 500);
 					// Stores the day count; a value above 0 replaces the button with a "Days Left"
 					// box in the same slot.
-					UnityEngine.PlayerPrefs.SetFloat("UsedTV", (float)7);
+					UnityEngine.PlayerPrefs.SetFloat("UsedTV", 7);
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 20), (float)(UnityEngine.Screen.height - 125), (float)150, (float)25), "Cancel Ad Order"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 20, UnityEngine.Screen.height - 125, 150, 25), "Cancel Ad Order"))
 				{
 					opentv = false;
 				}
 			}
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= (float)200) && UnityEngine.PlayerPrefs.GetFloat("UsedNews") == (float)0 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 75), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), new UnityEngine.GUIContent(string.Empty, newspapertex)))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= 200) && UnityEngine.PlayerPrefs.GetFloat("UsedNews") == 0 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 75, UnityEngine.Screen.height - 95, 100, 100), new UnityEngine.GUIContent(string.Empty, newspapertex)))
 			{
 				opennewspaper = true;
 				opentv = false;
 				openbillboard = false;
 			}
-			if (opennewspaper == flag)
+			if (opennewspaper == true)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 125), (float)250, (float)25), "5 Days - 5x Sales for $200"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 125, 250, 25), "5 Days - 5x Sales for $200"))
 				{
 					opennewspaper = false;
-					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - (float)200);
-					UnityEngine.PlayerPrefs.SetFloat("UsedNews", (float)5);
+					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - 200);
+					UnityEngine.PlayerPrefs.SetFloat("UsedNews", 5);
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 20), (float)(UnityEngine.Screen.height - 125), (float)150, (float)25), "Cancel Ad Order"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 20, UnityEngine.Screen.height - 125, 150, 25), "Cancel Ad Order"))
 				{
 					opennewspaper = false;
 				}
 			}
 			// Unlike the TV and newspaper buttons, this one does not close the other open dialogs,
 			// but its Cancel closes all three.
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= (float)45) && UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") == (float)0 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 70), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), new UnityEngine.GUIContent(string.Empty, billboardtex)))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") <= 45) && UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") == 0 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 70, UnityEngine.Screen.height - 95, 100, 100), new UnityEngine.GUIContent(string.Empty, billboardtex)))
 			{
 				openbillboard = true;
 			}
-			if (openbillboard == flag)
+			if (openbillboard == true)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 125), (float)250, (float)25), "3 Days - 2x Sales for $45"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 125, 250, 25), "3 Days - 2x Sales for $45"))
 				{
 					openbillboard = false;
-					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - (float)45);
-					UnityEngine.PlayerPrefs.SetFloat("UsedBillBoard", (float)3);
+					UnityEngine.PlayerPrefs.SetFloat("Money", UnityEngine.PlayerPrefs.GetFloat("Money") - 45);
+					UnityEngine.PlayerPrefs.SetFloat("UsedBillBoard", 3);
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 20), (float)(UnityEngine.Screen.height - 125), (float)150, (float)25), "Cancel Ad Order"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 20, UnityEngine.Screen.height - 125, 150, 25), "Cancel Ad Order"))
 				{
 					openbillboard = false;
 					opentv = false;
 					opennewspaper = false;
 				}
 			}
-			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedNews") <= (float)0))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedNews") <= 0))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 70), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedNews"), " Days Left"));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 70, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedNews"), " Days Left"));
 			}
-			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") <= (float)0))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") <= 0))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 70), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard"), " Days Left"));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 70, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard"), " Days Left"));
 			}
-			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedTV") <= (float)0))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("UsedTV") <= 0))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedTV"), " Days Left"));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetFloat("UsedTV"), " Days Left"));
 			}
 			// Shortfall shown to the player: with $150, |150 - 201| gives "Need $51", one dollar
 			// over the price because the purchase needs money strictly above it.
-			needed1 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - (float)201);
+			needed1 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - 201);
 			needed1 = UnityEngine.Mathf.Abs(needed1);
 			// Shown only while money is below 201 and no newspaper ad is running, sharing the
 			// newspaper slot.
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= (float)201) && !(UnityEngine.PlayerPrefs.GetFloat("UsedNews") >= (float)1))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= 201) && !(UnityEngine.PlayerPrefs.GetFloat("UsedNews") >= 1))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 70), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed1));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 70, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed1));
 			}
 			// Same shortfall rule for the billboard: $30 gives |30 - 46| = 16.
-			needed2 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - (float)46);
+			needed2 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - 46);
 			needed2 = UnityEngine.Mathf.Abs(needed2);
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= (float)46) && !(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") >= (float)1))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= 46) && !(UnityEngine.PlayerPrefs.GetFloat("UsedBillBoard") >= 1))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 70), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed2));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 70, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed2));
 			}
 			// Same shortfall rule for TV: $400 gives |400 - 501| = 101.
-			needed3 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - (float)501);
+			needed3 = (int)(UnityEngine.PlayerPrefs.GetFloat("Money") - 501);
 			needed3 = UnityEngine.Mathf.Abs(needed3);
-			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= (float)501) && !(UnityEngine.PlayerPrefs.GetFloat("UsedTV") >= (float)1))
+			if (!(UnityEngine.PlayerPrefs.GetFloat("Money") >= 501) && !(UnityEngine.PlayerPrefs.GetFloat("UsedTV") >= 1))
 			{
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 230), (float)(UnityEngine.Screen.height - 95), (float)100, (float)100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed3));
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 230, UnityEngine.Screen.height - 95, 100, 100), Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Need ", "$"), needed3));
 			}
 		}
 	}
