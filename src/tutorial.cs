@@ -114,13 +114,12 @@ public class tutorial : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		InvokeRepeating("time1", (float)20, (float)1);
-		yield return new UnityEngine.WaitForSeconds((float)10);
+		InvokeRepeating("time1", 20, 1);
+		yield return new UnityEngine.WaitForSeconds(10);
 	}
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		salttext.text = salt.ToString();
 		temptext.text = temp.ToString();
 		snackstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(snacks.ToString(), "/3");
@@ -129,8 +128,7 @@ public class tutorial : UnityEngine.MonoBehaviour
 		{
 			// PingPong over duration gives a 0..1 ramp that rises and falls; with duration 18 the
 			// colour swings from color1 to windy and back every 36 seconds.
-			float num = UnityEngine.Mathf.PingPong(UnityEngine.Time.time, (float)duration) / (float)duration;
-			cam.camera.backgroundColor = UnityEngine.Color.Lerp(color1, windy, num);
+			cam.camera.backgroundColor = UnityEngine.Color.Lerp(color1, windy, UnityEngine.Mathf.PingPong(UnityEngine.Time.time, duration) / duration);
 		}
 		if (time == 24)
 		{
@@ -232,11 +230,11 @@ public class tutorial : UnityEngine.MonoBehaviour
 		{
 			timetext.text = "Hour: 24";
 		}
-		if (tut0 == flag)
+		if (tut0 == true)
 		{
 			// Invoke is queued again on every frame tut0 is true; tut1function guards with false1
 			// so only the first call has an effect.
-			Invoke("tut1function", (float)22);
+			Invoke("tut1function", 22);
 			tut0text.active = true;
 		}
 		// The !tut4 check stops snacks from reappearing once the selling day starts and time1
@@ -257,20 +255,19 @@ public class tutorial : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		UnityEngine.GUI.skin = MenuSkin;
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && !escape1)
 		{
 			escape1 = true;
 		}
-		if (escape1 == flag)
+		if (escape1 == true)
 		{
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 65), (float)245, (float)230, (float)30), "QUIT GAME"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 65, 245, 230, 30), "QUIT GAME"))
 			{
 				escape1 = false;
 				UnityEngine.Application.Quit();
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 65), (float)200, (float)230, (float)35), "Cancel"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 65, 200, 230, 35), "Cancel"))
 			{
 				escape1 = false;
 			}
@@ -280,7 +277,7 @@ public class tutorial : UnityEngine.MonoBehaviour
 		snackstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(snacks.ToString(), "/3");
 		moneytext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("$ ", money.ToString());
 		// The Continue button only appears after 31 seconds since the level loaded.
-		if (continue1 == flag && !(UnityEngine.Time.timeSinceLevelLoad <= (float)31) && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 50), (float)(UnityEngine.Screen.height / 2 + 75), (float)150, (float)75), "Continue..."))
+		if (continue1 == true && !(UnityEngine.Time.timeSinceLevelLoad <= 31) && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 50, UnityEngine.Screen.height / 2 + 75, 150, 75), "Continue..."))
 		{
 			tut0 = true;
 			tut0 = true;
@@ -289,29 +286,29 @@ public class tutorial : UnityEngine.MonoBehaviour
 			tut10.active = false;
 			tut0 = true;
 		}
-		if (tut0 == flag)
+		if (tut0 == true)
 		{
-			Invoke("tut1function", (float)22);
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 100), (float)(UnityEngine.Screen.height - 100), (float)100, (float)100), new UnityEngine.GUIContent(weathericon));
+			Invoke("tut1function", 22);
+			UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width - 100, UnityEngine.Screen.height - 100, 100, 100), new UnityEngine.GUIContent(weathericon));
 		}
-		if (tut1 == flag)
+		if (tut1 == true)
 		{
 			tut1stuff.active = true;
 			// Salt is kept in 0..5 and temp in 30..105 in steps of 5 by hiding the buttons at the
 			// limits.
-			if (salt < 5 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 200), (float)85, (float)100, (float)50), "Salt+"))
+			if (salt < 5 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 200, 85, 100, 50), "Salt+"))
 			{
 				salt++;
 			}
-			if (salt > 0 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 100), (float)85, (float)100, (float)50), "Salt-"))
+			if (salt > 0 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 100, 85, 100, 50), "Salt-"))
 			{
 				salt--;
 			}
-			if (temp > 30 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 100), (float)140, (float)100, (float)50), "Temp-5"))
+			if (temp > 30 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 100, 140, 100, 50), "Temp-5"))
 			{
 				temp -= 5;
 			}
-			if (temp < 105 && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 200), (float)140, (float)100, (float)50), "Temp+5"))
+			if (temp < 105 && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 200, 140, 100, 50), "Temp+5"))
 			{
 				temp += 5;
 			}
@@ -328,25 +325,25 @@ public class tutorial : UnityEngine.MonoBehaviour
 			tut0text.active = false;
 			tut0 = false;
 		}
-		if (temp == 85 && salt == 2 && hai1 == flag)
+		if (temp == 85 && salt == 2 && hai1 == true)
 		{
 			buy1.active = true;
 		}
-		if (tut2 == flag)
+		if (tut2 == true)
 		{
 			tut2stuff.active = true;
 			// Each snack costs $1; with money starting at 3 the count caps at 3 and money lands on
 			// 0.
-			if (snacks < 3 && hai1 == flag && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 200), (float)0, (float)100, (float)80), "Snack+1"))
+			if (snacks < 3 && hai1 == true && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 200, 0, 100, 80), "Snack+1"))
 			{
 				snacks++;
 				money--;
 			}
-			if (snacks == 3 && money == 0 && tut2 == flag)
+			if (snacks == 3 && money == 0 && tut2 == true)
 			{
 				tut2 = false;
 				tut3 = true;
-				if (!hai && hai1 == flag)
+				if (!hai && hai1 == true)
 				{
 					hai = true;
 					buy1.active = false;
@@ -357,10 +354,10 @@ public class tutorial : UnityEngine.MonoBehaviour
 		{
 			buy1.active = false;
 		}
-		if (hai == flag && hai1 == flag)
+		if (hai == true && hai1 == true)
 		{
 			tut3stuff.active = true;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 50), (float)160, (float)100, (float)75), "New Day"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 50, 160, 100, 75), "New Day"))
 			{
 				tut4 = true;
 				tut3 = false;
@@ -377,20 +374,19 @@ public class tutorial : UnityEngine.MonoBehaviour
 		}
 		// Three snacks selling at $2 each turn the $0 left after buying into exactly $6, which is
 		// the only amount that shows this button.
-		if (money == 6 && !end.active && UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 75), (float)300, (float)200, (float)50), "Build Stand - $1"))
+		if (money == 6 && !end.active && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 75, 300, 200, 50), "Build Stand - $1"))
 		{
 			UnityEngine.Debug.Log("Tutorial Completed");
 			end.active = true;
-			Invoke("loadme", (float)2);
+			Invoke("loadme", 2);
 		}
 	}
 
 	public virtual void time1()
 	{
-		bool flag = true;
 		// With time counting down from 24, sales fire in the calls after time drops below 15, 9
 		// and 6, one snack each.
-		if (tut4 == flag && time > 0)
+		if (tut4 == true && time > 0)
 		{
 			tut4stuff.active = true;
 			time--;
@@ -436,8 +432,7 @@ public class tutorial : UnityEngine.MonoBehaviour
 
 	public virtual void tut1function()
 	{
-		bool flag = true;
-		if (false1 == flag)
+		if (false1 == true)
 		{
 			UnityEngine.Debug.Log("invoked");
 			tut1text.active = true;
