@@ -7,12 +7,11 @@ public class LightFlicker : MonoBehaviour
 	
 	public void Update()
 	{ 
-		bool light1State = true;
 		
 		// About one frame in ten toggles, so flicker speed follows frame rate.
 		if (Random.value > .90f)
 		{
-			if (light1.activeSelf == light1State)
+			if (light1.activeSelf == true)
 				light1.SetActive(false);
 			else
 				light1.SetActive(true);

@@ -43,13 +43,12 @@ public class WinScreen : MonoBehaviour {
 	{
 		GameObject[] players;
 		int i;
-		bool y = true;
 		GUI.skin = MenuSkin;
 		if (Input.GetKeyDown(KeyCode.Escape) && (!(escape1)))
 		{
 			escape1 = true;
 		}
-		if (escape1==y)
+		if (escape1==true)
 		{
 			if (GUI.Button(new Rect(Screen.width/2+65, 245, 230, 30), "QUIT GAME"))
 			{
@@ -61,7 +60,7 @@ public class WinScreen : MonoBehaviour {
 				escape1 = false;
 			}
 		}
-		if (Won == y)
+		if (Won == true)
 		{
 			if (GUI.Button(new Rect(Screen.width/2-50, 300, 100, 75), "Start Over!"))
 			{
