@@ -35,9 +35,9 @@ public class batsMove : MonoBehaviour {
 		// _Yposition is the local start y, added on top of the parent's y.
 		float _newY = Random.Range(-25, 25) + _Yposition + transform.parent.transform.position.y;
 		
-		Vector3 _myTransform = transform.position;
-		_myTransform.y = _newY;
-		transform.position = _myTransform;
+		Vector3 _myPosition = transform.position;
+		_myPosition.y = _newY;
+		transform.position = _myPosition;
 			
 	}
 	
